@@ -35,6 +35,8 @@ static const uint16_t defaults[SETTINGS] = {
 static struct monitor {
     uint16_t v[SETTINGS];
     int stopped;
+    uint8_t report50[1 + 57 * 2], report51[1 + 12 * 2]; /* the last status report of each kind */
+    uint8_t i2c[256][256];                               /* register memory of each slave address */
 } mon[MAX_MONITORS];
 static struct attached attached[MAX_MONITORS];
 static int monitors;
@@ -42,10 +44,9 @@ static int hid[MAX_MONITORS], hid_count, hid_open = -1;
 
 int DLL_init(void)
 {
-    for (int i = 0; i < MAX_MONITORS; i++) {
+    memset(mon, 0, sizeof mon);
+    for (int i = 0; i < MAX_MONITORS; i++)
         memcpy(mon[i].v, defaults, sizeof defaults);
-        mon[i].stopped = 0;
-    }
     hid_count = 0;
     hid_open = -1;
     monitors = read_monitors(attached);
@@ -138,3 +139,81 @@ void StopISP(Monitor_Handle h) { StopDDC(h); }
 
 /* Picture adjustments */
 GETSET(Brightness, BRIGHTNESS)
+
+/* Raw OSD command: ary[0] a setting id, then its value's low and (with count 3) high byte */
+uint16_t GetOSD(Monitor_Handle h, int count, uint8_t *ary)
+{
+    return ary[0] < SETTINGS ? get(h, ary[0]) : 0xFFFF;
+}
+
+void SetOSD(Monitor_Handle h, int count, uint8_t *ary)
+{
+    if (count >= 2 && ary[0] < SETTINGS)
+        set(h, ary[0], ary[1] | (count > 2 ? ary[2] << 8 : 0));
+}
+
+/* Raw I2C on the monitor opened by RTK_Open_mutiHID: pBuffer[0] is the register written from */
+int RTK_HID_i2cwrite(uint8_t *pBuffer, uint8_t byBufferLen, uint8_t bySlaveAddr, uint8_t bySpeed)
+{
+    struct monitor *m = at(hid_open);
+    if (!m)
+        return 0;
+    for (int i = 1; i < byBufferLen; i++)
+        m->i2c[bySlaveAddr][(uint8_t)(pBuffer[0] + i - 1)] = pBuffer[i];
+    return byBufferLen;
+}
+
+int RTK_HID_i2cread(uint16_t dwRegAddr, uint8_t byRegAddrLen, uint8_t *pBuffer, uint8_t byBufferLen,
+                    uint8_t bySlaveAddr, uint8_t bySpeed, int32_t dwTimeout)
+{
+    struct monitor *m = at(hid_open);
+    if (!m)
+        return 0;
+    for (int i = 0; i < byBufferLen; i++)
+        pBuffer[i] = m->i2c[bySlaveAddr][(uint8_t)(dwRegAddr + i)];
+    return byBufferLen;
+}
+
+/* Status reports: the report's id, then settings first.. as little-endian uint16 */
+static int report(Monitor_Handle h, uint8_t *ary, uint8_t id, int first, int count)
+{
+    struct monitor *m = at(h.index);
+    if (!m)
+        return 0;
+    ary[0] = id;
+    for (int i = 0; i < count; i++) {
+        ary[1 + 2 * i] = m->v[first + i] & 0xFF;
+        ary[2 + 2 * i] = m->v[first + i] >> 8;
+    }
+    memcpy(id == 0x50 ? m->report50 : m->report51, ary, 1 + 2 * count);
+    return 1;
+}
+
+int GetCurrent_Status_50(Monitor_Handle h, uint8_t *ary) { return report(h, ary, 0x50, 0, 57); }
+int GetCurrent_Status_51(Monitor_Handle h, uint8_t *ary) { return report(h, ary, 0x51, 57, 12); }
+
+typedef struct { uint16_t field[69]; } UI_Value;
+
+static void decode(const uint8_t *report, uint16_t *field, int count)
+{
+    for (int i = 0; i < count; i++)
+        field[i] = report[1 + 2 * i] | report[2 + 2 * i] << 8;
+}
+
+UI_Value AssignValues(Monitor_Handle h)
+{
+    UI_Value ui = { { 0 } };
+    struct monitor *m = at(h.index);
+    if (m)
+        decode(m->report50, ui.field, 57);
+    return ui;
+}
+
+UI_Value AssignValues5051(Monitor_Handle h)
+{
+    UI_Value ui = AssignValues(h);
+    struct monitor *m = at(h.index);
+    if (m)
+        decode(m->report51, ui.field + 57, 12);
+    return ui;
+}
