@@ -80,6 +80,12 @@ static void set(Monitor_Handle h, int id, unsigned value)
     void Set##name(Monitor_Handle h, uint8_t x) { set(h, id, x); }
 #define GETSET(name, id) GETSET_AS(uint16_t, name, id)
 #define SET_TO(setter, id, value) void setter(Monitor_Handle h) { set(h, id, value); }
+#define ONOFF(getter, setter, id) GET(getter, id) SET_TO(Set##setter##ON, id, 1) SET_TO(Set##setter##OFF, id, 0)
+#define INPUTS(setter, id) SET_TO(setter##HDMI1, id, 0) SET_TO(setter##HDMI2, id, 1) \
+    SET_TO(setter##DP, id, 2) SET_TO(setter##TYPEC, id, 3)
+#define MODE(name, mode) SET_TO(Set##name##_IXTELIO, PICTURE_MODE, mode) SET_TO(Set##name##_PRISATRO, PICTURE_MODE, mode)
+#define DASH(name, id) void Set##name(Monitor_Handle h, double x) { set(h, id, (unsigned)lround(x)); } \
+    SET_TO(name##DetectNA, id, 0xFFFF)
 
 /* Connecting and identifying */
 int RTK_Get_MultiHID(uint16_t vendor_id, uint16_t product_id)
@@ -139,6 +145,171 @@ void StopISP(Monitor_Handle h) { StopDDC(h); }
 
 /* Picture adjustments */
 GETSET(Brightness, BRIGHTNESS)
+GETSET(Contrast, CONTRAST)
+GETSET(Sharpness, SHARPNESS)
+GETSET(BlackEQ, BLACK_EQ)
+GETSET(ColorTemperature, COLOR_TEMPERATURE)
+GETSET_AS(uint8_t, R, RED)
+GETSET_AS(uint8_t, G, GREEN)
+GETSET_AS(uint8_t, B, BLUE)
+GETSET_AS(uint8_t, Gamma, GAMMA)
+GETSET(ColorVibrance, COLOR_VIBRANCE)
+GETSET(OverDrive, OVERDRIVE)
+GETSET(LowBlueLight, LOW_BLUE_LIGHT)
+GETSET(SuperResolution, SUPER_RESOLUTION)
+GETSET(LocalDimming, LOCAL_DIMMING)
+GETSET(OverClock, OVERCLOCK)
+GETSET(LightEnhance, LIGHT_ENHANCE)
+GETSET(ColorEnhance, COLOR_ENHANCE)
+GETSET(DarkEnhance, DARK_ENHANCE)
+ONOFF(AIM, AIM, AIM_STABILIZER)
+ONOFF(FreeSync, FreeSync, FREESYNC)
+GET(HDR, HDR)
+
+/* Six-axis colour */
+GETSET(RSaturation, R_SATURATION)
+GETSET(RHue, R_HUE)
+GETSET(GSaturation, G_SATURATION)
+GETSET(GHue, G_HUE)
+GETSET(BSaturation, B_SATURATION)
+GETSET(BHue, B_HUE)
+GETSET(CSaturation, C_SATURATION)
+GETSET(CHue, C_HUE)
+GETSET(MSaturation, M_SATURATION)
+GETSET(MHue, M_HUE)
+GETSET(YSaturation, Y_SATURATION)
+GETSET(YHue, Y_HUE)
+
+/* Picture modes and resets */
+GET(PictureMode, PICTURE_MODE)
+MODE(Standard, 0)
+MODE(FPS, 1)
+MODE(RTS, 2)
+MODE(Movie, 3)
+MODE(Reader, 4)
+MODE(sRGB, 5)
+MODE(Custom1, 6)
+MODE(Custom2, 7)
+MODE(Custom3, 8)
+SET_TO(SetSELTEVIA_PRISATRO, PICTURE_MODE, 9)
+
+static const uint8_t picture_settings[] = {
+    BRIGHTNESS, CONTRAST, SHARPNESS, BLACK_EQ, COLOR_TEMPERATURE, RED, GREEN, BLUE, GAMMA,
+    COLOR_VIBRANCE, OVERDRIVE, AIM_STABILIZER, LOW_BLUE_LIGHT, FREESYNC, SUPER_RESOLUTION,
+    LOCAL_DIMMING, OVERCLOCK, LIGHT_ENHANCE, COLOR_ENHANCE, DARK_ENHANCE, R_SATURATION, R_HUE,
+    G_SATURATION, G_HUE, B_SATURATION, B_HUE, C_SATURATION, C_HUE, M_SATURATION, M_HUE,
+    Y_SATURATION, Y_HUE, PICTURE_MODE,
+};
+
+void SetPictureSingleReset(Monitor_Handle h, uint8_t number)
+{
+    if (number < SETTINGS)
+        set(h, number, defaults[number]);
+}
+
+void Picture_Reset(Monitor_Handle h)
+{
+    for (size_t i = 0; i < sizeof picture_settings; i++)
+        SetPictureSingleReset(h, picture_settings[i]);
+}
+
+/* Input, audio input and volume */
+GET(Input, INPUT)
+INPUTS(SetInput_, INPUT)
+GETSET(AudioInput, AUDIO_INPUT)
+GETSET(Volume, VOLUME)
+
+/* PIP/PBP */
+GET(PIP_PBP_ON_OFF, PIP_PBP_ON_OFF)
+SET_TO(SetPIP_PBPOFF, PIP_PBP_ON_OFF, 0)
+SET_TO(SetPIP_PBP2PIP, PIP_PBP_ON_OFF, 1)
+SET_TO(SetPIP_PBP2PBP, PIP_PBP_ON_OFF, 2)
+GETSET(PBPSouce, PBP_SOURCE)
+GETSET(PBPDisplaySW, PBP_DISPLAY_SW)
+GET(PBPAudioSW, PBP_AUDIO_SW)
+SET_TO(SetPBPAudioSWMain, PBP_AUDIO_SW, 0)
+SET_TO(SetPBPAudioSWSub, PBP_AUDIO_SW, 1)
+void SetPBPAudioSW(Monitor_Handle h) { set(h, PBP_AUDIO_SW, !get(h, PBP_AUDIO_SW)); }
+GETSET(PIPSize, PIP_SIZE)
+GETSET(PIPLocation, PIP_LOCATION)
+
+/* KVM */
+GET(KVM_BC, KVM_BC)
+SET_TO(SetKVM_B, KVM_BC, 0)
+SET_TO(SetKVM_C, KVM_BC, 1)
+GET(KVMBC_Enable, KVM_BC_ENABLE)
+GETSET(KVMB_Input, KVM_B_INPUT)
+INPUTS(SetKVMB_Input_, KVM_B_INPUT)
+GETSET(KVMC_Input, KVM_C_INPUT)
+INPUTS(SetKVMC_Input_, KVM_C_INPUT)
+
+/* OSD settings and quick-switch keys */
+GETSET(Trans, TRANS)
+GETSET(OSDDisplayTime, OSD_DISPLAY_TIME)
+GETSET(LEDIndicator, LED_INDICATOR)
+GETSET(QuickSWUp, QUICK_SW_UP)
+GETSET(QuickSWDown, QUICK_SW_DOWN)
+GETSET(QuickSWRight, QUICK_SW_RIGHT)
+GETSET(QuickSWLeft, QUICK_SW_LEFT)
+
+/* Crosshair */
+GET(Crosshair, CROSSHAIR)
+SET_TO(SetCrosshairOFF, CROSSHAIR, 0)
+SET_TO(SetCrosshair1ON, CROSSHAIR, 1)
+SET_TO(SetCrosshair2ON, CROSSHAIR, 2)
+SET_TO(SetCrosshair3ON, CROSSHAIR, 3)
+SET_TO(SetCrosshair4ON, CROSSHAIR, 4)
+
+void preview_crosshair(Monitor_Handle h, uint8_t style_number, uint8_t y, void *little_pic, int color_index, int tm_i)
+{
+    set(h, CROSSHAIR_PREVIEW, style_number);
+}
+
+/* Gaming overlays */
+GET(Timer_UP_DOWN, COUNTER_UP_DOWN)
+SET_TO(SetGamingTimerOFF, COUNTER_UP_DOWN, 0)
+SET_TO(SetGamingTimerUP, COUNTER_UP_DOWN, 1)
+SET_TO(SetGamingTimerDOWN, COUNTER_UP_DOWN, 2)
+GET(GameTimer, GAME_TIMER)
+void SetGamingTimer(Monitor_Handle h, uint8_t min, uint8_t sec) { set(h, GAME_TIMER, min << 8 | sec); }
+GET(GameTimerPauseContinue, GAME_TIMER_ON)
+SET_TO(SetGamingTimerPause, GAME_TIMER_ON, 0)
+SET_TO(SetGamingTimerContinue, GAME_TIMER_ON, 1)
+ONOFF(Counter_OnOff, Counter, COUNTER_ON_OFF)
+GETSET(Counter_value, COUNTER_VALUE)
+ONOFF(RefreshOn, Refresh, REFRESH_ON)
+GET(SelteviaLocation, SELTEVIA_LOCATION)
+SET_TO(SetSelteviaLocationLeftTop, SELTEVIA_LOCATION, 0)
+SET_TO(SetSelteviaLocationLeftCenter, SELTEVIA_LOCATION, 1)
+SET_TO(SetSelteviaLocationLeftBottom, SELTEVIA_LOCATION, 2)
+SET_TO(SetSelteviaLocationRightTop, SELTEVIA_LOCATION, 3)
+SET_TO(SetSelteviaLocationRightCenter, SELTEVIA_LOCATION, 4)
+SET_TO(SetSelteviaLocationRightBottom, SELTEVIA_LOCATION, 5)
+
+/* Dashboard: values rounded to whole numbers, 0xFFFF when not available */
+ONOFF(DASHOn, DASH, DASH_ON)
+GET(DASHLocation, DASH_LOCATION)
+SET_TO(SetDASHLocationUP, DASH_LOCATION, 0)
+SET_TO(SetDASHLocationDOWN, DASH_LOCATION, 1)
+DASH(CPU_Temp, CPU_TEMP)
+DASH(CPU_Freq, CPU_FREQ)
+DASH(CPU_Fan, CPU_FAN)
+DASH(CPU_Usage, CPU_USAGE)
+DASH(GPU_Temp, GPU_TEMP)
+DASH(GPU_Freq, GPU_FREQ)
+DASH(GPU_Fan, GPU_FAN)
+DASH(GPU_Usage, GPU_USAGE)
+void SetMouse_DPI(Monitor_Handle h, int x) { set(h, MOUSE_DPI, x); }
+SET_TO(DPIDetectNA, MOUSE_DPI, 0xFFFF)
+ONOFF(MouseDPITitle, MouseDPITitle, MOUSE_DPI_TITLE)
+ONOFF(CPUTempTitle, CPUTempTitle, CPU_TEMP_TITLE)
+ONOFF(CPUFreqTitle, CPUFreqTitle, CPU_FREQ_TITLE)
+ONOFF(CPUFanTitle, CPUFanTitle, CPU_FAN_TITLE)
+ONOFF(CPUUsageTitle, CPUUsageTitle, CPU_USAGE_TITLE)
+ONOFF(GPUTempTitle, GPUTempTitle, GPU_TEMP_TITLE)
+ONOFF(GPUFreqTitle, GPUFreqTitle, GPU_FREQ_TITLE)
+ONOFF(GPUFanTitle, GPUFanTitle, GPU_FAN_TITLE)
+ONOFF(GPUUsageTitle, GPUUsageTitle, GPU_USAGE_TITLE)
 
 /* Raw OSD command: ary[0] a setting id, then its value's low and (with count 3) high byte */
 uint16_t GetOSD(Monitor_Handle h, int count, uint8_t *ary)
