@@ -1,13 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows;
-using System.Windows.Media;
-using System.Windows.Threading;
-using System.Configuration;
-using System.Diagnostics;
-using System.Windows.Media.Effects;
-using System.Runtime.InteropServices.ComTypes;
-using Microsoft.Win32;
 
 namespace UpdFW_RTK
 {
