@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using UpdFW_RTK;
 using Xunit;
 
 namespace UpdFW_RTK.Tests

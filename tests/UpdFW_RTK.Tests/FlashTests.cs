@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using UpdFW_RTK;
 using Xunit;
 
 namespace UpdFW_RTK.Tests

@@ -1,4 +1,3 @@
-using UpdFW_RTK;
 using Xunit;
 
 namespace UpdFW_RTK.Tests

@@ -1,5 +1,4 @@
 using System;
-using UpdFW_RTK;
 using Xunit;
 
 namespace UpdFW_RTK.Tests

@@ -1,5 +1,4 @@
 using System;
-using UpdFW_RTK;
 
 namespace UpdFW_RTK.Tests
 {
